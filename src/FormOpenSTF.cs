@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.Globalization;
 using System.IO;
 using System.Windows.Forms;
 
@@ -10,6 +11,157 @@ namespace OpenSTF
     /// </summary>
     public partial class FormOpenSTF : System.Windows.Forms.Form
     {
+        //最大数 (OpenSTF.iniに保存、要再起動)
+        int MaxMesh = 20, MaxVolt = 10, MaxEpsr = 10, MaxGeometry = 10000, MaxL1d = 10, MaxP2d = 10, MaxNode = 10;
+
+        //物体形状
+        Unit_t[] Unit;
+        int numUnit, iUnit;
+
+        //プロット
+        Line_t[] Line;
+        int NLine, Nx, Ny, Nz;
+        double Theta = 60.0, Phi = 30.0, Gfctr = 1.0, Xoffset, Yoffset;
+        int Xold, Yold, iXYZ;
+        bool MouseDrag;
+        double Xcenter, Ycenter, Zcenter, Dspan = 1.0;
+
+        //座標単位 m/mm/um/nm
+        readonly double[] dScale = { 1.0, 1e-3, 1e-6, 1e-9 };
+        readonly string[] sScale = { "m", "mm", "um", "nm" };
+        int iScale = 1;
+
+        bool bJapanese;
+        bool bClose = false;
+
+        //計算設定
+        bool bCPU = true, bCPUnovector = true, bGPUUM = false, bGPUnovector = true, bMPI = false;
+        int nCPUThread = 8, iGPUDevice = 0, nMPINode = 1;
+        bool[] bMPINode = { true };
+        string[] sMPIHost = { "localhost" };
+        int[] nMPIProcess = { 2 };
+        int[] nMPIDiv = { 1, 1, 1 };
+
+        // The address of the program's web page: a placeholder until the real one is set.
+        string strURL = "https://example.com/OpenSTF/";
+        string fileIni = Path.Combine(Application.StartupPath, "OpenSTF.ini");
+        string fileOst = string.Empty;
+
+        public FormOpenSTF()
+        {
+            InitializeComponent();
+            bJapanese = CultureInfo.CurrentUICulture.TwoLetterISOLanguageName == "ja";
+            // The maximum counts are read before anything is sized by them.
+            ResizeNodeArrays();
+            ReadIni();
+            Unit = new Unit_t[MaxGeometry];
+            MakeMeshControl();
+            MakeVoltControl();
+            MakeEpsrControl();
+            MakeL1dControl();
+            MakeP2dControl();
+            // This fills the shape and contour lists that Initialize selects from.
+            mnuLanguage();
+            Initialize();
+        }
+
+        //ノードの配列をMaxNodeに合わせる (設定済みのノードは残る)
+        private void ResizeNodeArrays()
+        {
+            Array.Resize(ref bMPINode, MaxNode);
+            Array.Resize(ref sMPIHost, MaxNode);
+            Array.Resize(ref nMPIProcess, MaxNode);
+        }
+
+        //新規作成
+        private void mnuNew_Click(object sender, EventArgs e)
+        {
+            Initialize();
+        }
+
+        //開く
+        private void mnuOpen_Click(object sender, EventArgs e)
+        {
+            openFileDialog.Filter = "OpenSTF (*.ost)|*.ost|all files (*.*)|*.*";
+            if (openFileDialog.ShowDialog() == DialogResult.OK)
+            {
+                OpenFile(openFileDialog.FileName);
+            }
+        }
+
+        private void OpenFile(string path)
+        {
+            Initialize();
+            string header;
+            using (StreamReader reader = new StreamReader(path))
+            {
+                header = reader.ReadLine();
+            }
+            // An imported EEM-STF file stays untitled, so only Save As writes it.
+            if (header == "EEM-STF")
+            {
+                ReadFile_EEM_STF(path);
+            }
+            else if (ReadFile(path))
+            {
+                SetCaption(path);
+                mnuSave.Enabled = true;
+            }
+            // The geometry tab's lists and the first unit are loaded, so that saving at once
+            // writes the same units back.
+            UpdateVoltList();
+            UpdateEpsrList();
+            LoadUnit();
+        }
+
+        //上書き保存
+        private void mnuSave_Click(object sender, EventArgs e)
+        {
+            StoreUnit(); //unit
+            WriteFile(fileOst);
+        }
+
+        //名前を付けて保存
+        private void mnuSaveAs_Click(object sender, EventArgs e)
+        {
+            saveFileDialog.Filter = "OpenSTF (*.ost)|*.ost";
+            if (saveFileDialog.ShowDialog() == DialogResult.OK)
+            {
+                SetCaption(saveFileDialog.FileName);
+                mnuSave.Enabled = true;
+                mnuSave_Click(sender, e);
+            }
+        }
+
+        //終了
+        private void mnuExit_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+
+        private void FormOpenSTF_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            WriteIni();
+        }
+
+        private void FormOpenSTF_Resize(object sender, EventArgs e)
+        {
+            if (WindowState == FormWindowState.Minimized) return;
+            // The tab control is docked to the bottom, below the menu and the buttons (81 pixels
+            // as designed), and the picture fills its page to the right and below.
+            tabControl.Height = ClientSize.Height - 81;
+            picGeometry.Width = tabControl.DisplayRectangle.Width - picGeometry.Left - 5;
+            picGeometry.Height = tabControl.DisplayRectangle.Height - picGeometry.Top - 5;
+            PlotGeometry();
+        }
+
+        //キャプションと開いているファイル
+        private void SetCaption(string path)
+        {
+            fileOst = path;
+            this.Text = (path == string.Empty) ? Application.ProductName : Path.GetFileName(path) + " - " + Application.ProductName;
+        }
+
         //-----
         //EEM-STF_File_Format の使用
         //-----
@@ -214,6 +366,218 @@ namespace OpenSTF
                 }
 
             }
+        }
+
+        /// <summary>
+        /// .ostファイル読み込み
+        /// </summary>
+        /// <param name="path"></param>
+        /// <returns>true when the whole file was read</returns>
+        private bool ReadFile(string path)
+        {
+            bool bRead = false;
+            this.Cursor = Cursors.WaitCursor;
+            using (StreamReader reader = new StreamReader(path))
+            {
+                try
+                {
+
+                //バージョン情報
+                string[] ver = (reader.ReadLine() ?? string.Empty).Split(' ');
+                if (ver.Length != 3 || ver[0] != "OpenSTF")
+                {
+                    throw new Exception("Not OpenSTF data.");
+                }
+                // utils.oldGeometry converts the shapes of files older than version 17.
+                int version = 10 * int.Parse(ver[1]) + int.Parse(ver[2]);
+
+                int volt = 0, epsr = 0, geo = 0, l1d = 0, p2d = 0;
+                string sLine;
+                while ((sLine = reader.ReadLine()) != null)
+                {
+                    // Lines are "keyword = values". Comment lines start with "#", and keywords
+                    // that are not listed below are skipped.
+                    if (sLine.StartsWith("#"))
+                    {
+                        continue;
+                    }
+                    int k = sLine.IndexOf('=');
+                    string key = (k < 0 ? sLine : sLine.Substring(0, k)).Trim();
+                    string value = (k < 0) ? string.Empty : sLine.Substring(k + 1).Trim();
+                    string[] s = value.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+                    if (key == "end")
+                    {
+                        break;
+                    }
+                    switch (key)
+                    {
+                        //タイトル
+                        case "title":
+                            txtTitle.Text = value;
+                            break;
+                        //メッシュ
+                        case "xmesh":
+                            ReadMesh(s, txtXsection, nudXdivision);
+                            break;
+                        case "ymesh":
+                            ReadMesh(s, txtYsection, nudYdivision);
+                            break;
+                        case "zmesh":
+                            ReadMesh(s, txtZsection, nudZdivision);
+                            break;
+                        //電圧設定
+                        case "volt":
+                            ReadRow(value, ref volt, chkVoltNo, txtVolt1, txtVolt2, "volt");
+                            break;
+                        //比誘電率
+                        case "epsr":
+                            ReadRow(value, ref epsr, chkEpsrNo, txtEpsr1, txtEpsr2, "epsr");
+                            break;
+                        //Unit
+                        case "geometry":
+                            {
+                                if (geo >= MaxGeometry)
+                                {
+                                    throw new Exception("too many geometry.");
+                                }
+                                Unit_t u = new Unit_t();
+                                u.utype = int.Parse(s[0]);
+                                u.pid = int.Parse(s[1]);
+                                int shape = int.Parse(s[2]);
+                                // As WriteFile writes them, the two-digit shapes carry eight values
+                                // and the others six; the name is the rest of the line.
+                                int ng = (shape == 31 || shape == 32 || shape == 33 || shape == 41 || shape == 42 || shape == 43 || shape == 51 || shape == 52 || shape == 53) ? 8 : 6;
+                                for (int i = 0; i < ng; i++)
+                                {
+                                    u.g[i] = double.Parse(s[3 + i]);
+                                }
+                                int newshape;
+                                utils.oldGeometry(version, shape, out newshape, ref u.g);
+                                u.shape = (newshape > 0) ? newshape : shape;
+                                u.name = string.Join(" ", s, 3 + ng, s.Length - 3 - ng);
+                                Unit[geo++] = u;
+                                numUnit = geo;
+                            }
+                            break;
+                        //ソルバー
+                        case "solver":
+                            txtOmega.Text = s[0];
+                            nudMaxIter.Value = int.Parse(s[1]);
+                            nudNout.Value = int.Parse(s[2]);
+                            txtConverg.Text = s[3];
+                            break;
+                        case "plotiter":
+                            chkPlotIter.Checked = (s[0] == "1");
+                            break;
+                        //1次元プロット
+                        case "plot1d":
+                            if (l1d >= MaxL1d)
+                            {
+                                throw new Exception("too many plot1d.");
+                            }
+                            chkL1dNo[l1d].Checked = true;
+                            cboL1dComp[l1d].SelectedItem = s[0];
+                            cboL1dDir[l1d].SelectedItem = s[1];
+                            txtL1dP1[l1d].Text = FromM(s[2]);
+                            txtL1dP2[l1d].Text = FromM(s[3]);
+                            l1d++;
+                            break;
+                        case "1ddb":
+                            chkL1dScaledB.Checked = (s[0] == "1");
+                            break;
+                        case "1dscale":
+                            chkL1dScale.Checked = false;
+                            txtL1dScaleMin.Text = s[0];
+                            txtL1dScaleMax.Text = s[1];
+                            nudL1dScaleDiv.Value = int.Parse(s[2]);
+                            break;
+                        case "1dlog":
+                            chkL1dLog.Checked = (s[0] == "1");
+                            break;
+                        //2次元プロット
+                        case "plot2d":
+                            if (p2d >= MaxP2d)
+                            {
+                                throw new Exception("too many plot2d.");
+                            }
+                            chkP2dNo[p2d].Checked = true;
+                            cboP2dComp[p2d].SelectedItem = s[0];
+                            cboP2dDir[p2d].SelectedItem = s[1];
+                            txtP2dP0[p2d].Text = FromM(s[2]);
+                            p2d++;
+                            break;
+                        //表示オプション
+                        case "2dfigure":
+                            chkP2dFigure0.Checked = (s[0] == "1");
+                            chkP2dFigure1.Checked = (s[1] == "1");
+                            break;
+                        case "2ddb":
+                            chkP2dScaledB.Checked = (s[0] == "1");
+                            break;
+                        case "2dscale":
+                            chkP2dScale.Checked = false;
+                            txtP2dScaleMin.Text = s[0];
+                            txtP2dScaleMax.Text = s[1];
+                            break;
+                        case "2dcontour":
+                            cboP2dContour.SelectedIndex = int.Parse(s[0]);
+                            break;
+                        case "2dobject":
+                            chkP2dObject0.Checked = (s[0] == "1");
+                            chkP2dObject1.Checked = (s[1] == "1");
+                            break;
+                        //ズーム
+                        case "2dzoom":
+                            chkP2dZoom.Checked = true;
+                            txtP2dZoom0.Text = FromM(s[0]);
+                            txtP2dZoom1.Text = FromM(s[1]);
+                            txtP2dZoom2.Text = FromM(s[2]);
+                            txtP2dZoom3.Text = FromM(s[3]);
+                            break;
+                        case "2dlog":
+                            chkP2dLog.Checked = (s[0] == "1");
+                            break;
+                    }
+                }
+                bRead = true;
+
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.Message, "ReadFile");
+                }
+            }
+            this.Cursor = Cursors.Default;
+            return bRead;
+        }
+
+        //メッシュ: x0 n1 x1 n2 x2 ...
+        private void ReadMesh(string[] s, TextBox[] section, NumericUpDown[] division)
+        {
+            if (s.Length / 2 > MaxMesh)
+            {
+                throw new Exception("too many mesh sections.");
+            }
+            section[0].Text = FromM(s[0]);
+            for (int i = 0; 2 * i + 2 < s.Length; i++)
+            {
+                division[i].Value = int.Parse(s[2 * i + 1]);
+                section[i + 1].Text = FromM(s[2 * i + 2]);
+            }
+        }
+
+        //電圧/比誘電率: 値 名前
+        private void ReadRow(string value, ref int n, CheckBox[] chk, TextBox[] txt1, TextBox[] txt2, string keyword)
+        {
+            if (n >= chk.Length)
+            {
+                throw new Exception("too many " + keyword + ".");
+            }
+            string[] s = value.Split(new char[] { ' ' }, 2);
+            chk[n].Checked = true;
+            txt1[n].Text = s[0];
+            txt2[n].Text = (s.Length > 1) ? s[1] : string.Empty;
+            n++;
         }
 
         /// <summary>

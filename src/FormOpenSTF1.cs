@@ -6,6 +6,30 @@ namespace OpenSTF
 {
     public partial class FormOpenSTF : Form
     {
+        //メッシュ
+        Label[] lblXsection, lblYsection, lblZsection;
+        TextBox[] txtXsection, txtYsection, txtZsection;
+        Label[] lblXdivision, lblYdivision, lblZdivision;
+        NumericUpDown[] nudXdivision, nudYdivision, nudZdivision;
+        //電圧
+        Label[] lblVoltNo;
+        CheckBox[] chkVoltNo;
+        TextBox[] txtVolt1, txtVolt2;
+        //比誘電率
+        Label[] lblEpsrNo;
+        CheckBox[] chkEpsrNo;
+        TextBox[] txtEpsr1, txtEpsr2;
+        //線上分布図
+        Label[] lblL1dNo, lblL1dP1, lblL1dP2;
+        CheckBox[] chkL1dNo;
+        ComboBox[] cboL1dComp, cboL1dDir;
+        TextBox[] txtL1dP1, txtL1dP2;
+        //面上分布図
+        Label[] lblP2dNo, lblP2dP0;
+        CheckBox[] chkP2dNo;
+        ComboBox[] cboP2dComp, cboP2dDir;
+        TextBox[] txtP2dP0;
+
         /// <summary>
         /// Builds the mesh panels. Each axis gets MaxMesh + 1 section coordinate boxes and MaxMesh
         /// division counts, one for each interval between neighbouring coordinates.
