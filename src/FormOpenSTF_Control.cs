@@ -110,6 +110,7 @@ namespace OpenSTF
                 this.chkP2dObject1.Checked = true;
                 this.chkP2dLog.Checked = true;
                 this.chkP2dZoom.Checked = false;
+                this.cboP2dContour.SelectedIndex = 0;
                 this.txtP2dZoom0.Text = this.txtP2dZoom1.Text = this.txtP2dZoom2.Text = this.txtP2dZoom3.Text = "0";
                 MakeLineData();
                 PlotGeometry();
@@ -198,6 +199,7 @@ namespace OpenSTF
                                 break;
                             case "MaxNode":
                                 if (words.Length > 1) int.TryParse(words[1], out MaxNode);
+                                ResizeNodeArrays();
                                 break;
                             case "Unit":
                                 if (words.Length > 1) int.TryParse(words[1], out iScale);
