@@ -13,6 +13,8 @@ namespace OpenSTF
     {
         //最大数 (OpenSTF.iniに保存、要再起動)
         int MaxMesh = 20, MaxVolt = 10, MaxEpsr = 10, MaxGeometry = 10000, MaxL1d = 10, MaxP2d = 10, MaxNode = 10;
+        // The maximum counts chosen in Tool > Option: OpenSTF.ini keeps them for the next start.
+        int NextMaxMesh, NextMaxVolt, NextMaxEpsr, NextMaxGeometry, NextMaxL1d, NextMaxP2d, NextMaxNode;
 
         //物体形状
         Unit_t[] Unit;
@@ -54,6 +56,7 @@ namespace OpenSTF
             // The maximum counts are read before anything is sized by them.
             ResizeNodeArrays();
             ReadIni();
+            (NextMaxMesh, NextMaxVolt, NextMaxEpsr, NextMaxGeometry, NextMaxL1d, NextMaxP2d, NextMaxNode) = (MaxMesh, MaxVolt, MaxEpsr, MaxGeometry, MaxL1d, MaxP2d, MaxNode);
             Unit = new Unit_t[MaxGeometry];
             MakeMeshControl();
             MakeVoltControl();
@@ -1237,15 +1240,15 @@ namespace OpenSTF
             frmOption frm = new frmOption(bJapanese);
             try
             {
-                frm.nudMaxMesh.Value = MaxMesh;
-                frm.nudMaxVolt.Value = MaxVolt;
-                frm.nudMaxEpsr.Value = MaxEpsr;
+                frm.nudMaxMesh.Value = NextMaxMesh;
+                frm.nudMaxVolt.Value = NextMaxVolt;
+                frm.nudMaxEpsr.Value = NextMaxEpsr;
                 // The stored count is raised to the control's minimum so that setting Value does
                 // not throw.
-                frm.nudMaxGeometry.Value = Math.Max(MaxGeometry, frm.nudMaxGeometry.Minimum);
-                frm.nudMaxL1d.Value = MaxL1d;
-                frm.nudMaxP2d.Value = MaxP2d;
-                frm.nudMaxNode.Value = MaxNode;
+                frm.nudMaxGeometry.Value = Math.Max(NextMaxGeometry, frm.nudMaxGeometry.Minimum);
+                frm.nudMaxL1d.Value = NextMaxL1d;
+                frm.nudMaxP2d.Value = NextMaxP2d;
+                frm.nudMaxNode.Value = NextMaxNode;
                 //単位
                 if (iScale == 0)
                 {
@@ -1267,13 +1270,13 @@ namespace OpenSTF
 
                 if (frm.ShowDialog() == DialogResult.OK)
                 {
-                    MaxMesh = (int)frm.nudMaxMesh.Value;
-                    MaxVolt = (int)frm.nudMaxVolt.Value;
-                    MaxEpsr = (int)frm.nudMaxEpsr.Value;
-                    MaxGeometry = (int)frm.nudMaxGeometry.Value;
-                    MaxL1d = (int)frm.nudMaxL1d.Value;
-                    MaxP2d = (int)frm.nudMaxP2d.Value;
-                    MaxNode = (int)frm.nudMaxNode.Value;
+                    NextMaxMesh = (int)frm.nudMaxMesh.Value;
+                    NextMaxVolt = (int)frm.nudMaxVolt.Value;
+                    NextMaxEpsr = (int)frm.nudMaxEpsr.Value;
+                    NextMaxGeometry = (int)frm.nudMaxGeometry.Value;
+                    NextMaxL1d = (int)frm.nudMaxL1d.Value;
+                    NextMaxP2d = (int)frm.nudMaxP2d.Value;
+                    NextMaxNode = (int)frm.nudMaxNode.Value;
                     //单位
                     int oldscale = iScale;
                     iScale = frm.rbnUnit0.Checked ? 0 : 
@@ -1345,6 +1348,10 @@ namespace OpenSTF
                 txtGeometry2a.Text = (scale * p).ToString();
                 double.TryParse(txtGeometry2b.Text, out p);
                 txtGeometry2b.Text = (scale * p).ToString();
+                double.TryParse(txtGeometry3a.Text, out p);
+                txtGeometry3a.Text = (scale * p).ToString();
+                double.TryParse(txtGeometry3b.Text, out p);
+                txtGeometry3b.Text = (scale * p).ToString();
 
                 lblL1d3.Text = (bJapanese ? "線の位置" : "position") + suffix;
                 for (int i = 0; i < lblL1dNo.Length; i++)

@@ -284,13 +284,13 @@ namespace OpenSTF
                         this.ClientRectangle.Height
                         );
                     sw.WriteLine("GeometryOption={0},{1},{2}", chkGeometryMesh.Checked ? 1 : 0, chkGeometryCurrent.Checked ? 1 : 0, chkGeometryNumber.Checked ? 1 : 0);
-                    sw.WriteLine("MaxMesh={0}", MaxMesh);
-                    sw.WriteLine("MaxVolt={0}", MaxVolt);
-                    sw.WriteLine("MaxEpsr={0}", MaxEpsr);
-                    sw.WriteLine("MaxGeometry={0}", MaxGeometry);
-                    sw.WriteLine("MaxL1d={0}", MaxL1d);
-                    sw.WriteLine("MaxP2d={0}", MaxP2d);
-                    sw.WriteLine("MaxNode={0}", MaxNode);
+                    sw.WriteLine("MaxMesh={0}", NextMaxMesh);
+                    sw.WriteLine("MaxVolt={0}", NextMaxVolt);
+                    sw.WriteLine("MaxEpsr={0}", NextMaxEpsr);
+                    sw.WriteLine("MaxGeometry={0}", NextMaxGeometry);
+                    sw.WriteLine("MaxL1d={0}", NextMaxL1d);
+                    sw.WriteLine("MaxP2d={0}", NextMaxP2d);
+                    sw.WriteLine("MaxNode={0}", NextMaxNode);
                     sw.WriteLine("Unit={0}", iScale);
                     // Written inverted to match ReadIni: bClose true is stored as 0.
                     sw.WriteLine("Prompt={0}", !bClose ? 1 : 0);
