@@ -318,20 +318,20 @@ namespace OpenSTF
             else if (shape == 31)
             {
                 x0 = (g[0] + g[1]) / 2.0;
-                y0 = (g[2] + g[4] + g[6]) / 3.0;
-                z0 = (g[3] + g[5] + g[7]) / 3.0;
+                y0 = (g[2] + g[3] + g[4]) / 3.0;
+                z0 = (g[5] + g[6] + g[7]) / 3.0;
             }
             else if (shape == 32)
             {
                 y0 = (g[0] + g[1]) / 2.0;
-                z0 = (g[2] + g[4] + g[6]) / 3.0;
-                x0 = (g[3] + g[5] + g[7]) / 3.0;
+                z0 = (g[2] + g[3] + g[4]) / 3.0;
+                x0 = (g[5] + g[6] + g[7]) / 3.0;
             }
             else if (shape == 33)
             {
                 z0 = (g[0] + g[1]) / 2.0;
-                x0 = (g[2] + g[4] + g[6]) / 3.0;
-                y0 = (g[3] + g[5] + g[7]) / 3.0;
+                x0 = (g[2] + g[3] + g[4]) / 3.0;
+                y0 = (g[5] + g[6] + g[7]) / 3.0;
             }
             else if (shape == 41 || shape == 51)
             {
@@ -390,10 +390,10 @@ namespace OpenSTF
             int numcell = 0;
             // An empty first box means no mesh, so the result is 0. Otherwise the count stops at
             // the first empty box, and box i contributes the divisions of the interval that ends
-            // at it.
+            // at it. max_section is the index of the last box (MaxMesh), which counts too.
             if (section[0].Text != string.Empty)
             {
-                for (int i = 1; i < max_section; i++)
+                for (int i = 1; i <= max_section; i++)
                 {
                     if (section[i].Text == string.Empty)
                         break;
@@ -413,7 +413,7 @@ namespace OpenSTF
                 // Section2NumCell entries, and every value is scaled the same way.
                 node[nnode] = scale * double.Parse(section[0].Text);
                 inode[nnode++] = 1;
-                for (int s = 1; s < max_section; s++)
+                for (int s = 1; s <= max_section; s++)
                 {
                     if (section[s].Text == string.Empty)
                         break;
