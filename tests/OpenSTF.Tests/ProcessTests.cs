@@ -103,6 +103,17 @@ public class ProcessTests
         }
     }
 
+    [Fact]
+    public void LogMenuNeedsTheLogAndTheVersionBoxNamesTheProgram()
+    {
+        using (Driver d = new Driver())
+        {
+            Assert.Contains("1d.log", Driver.Answer(f => DialogResult.OK, () => d.Click("mnuLog_Click", "mnuLog1")));
+            string version = Driver.Answer(f => DialogResult.OK, () => d.Click("mnuVersion_Click", "mnuVersion"));
+            Assert.StartsWith("OpenSTF\nVersion 4.2.0\n", version);
+        }
+    }
+
     [Theory]
     [InlineData(true, false, 1, 0, true, true, false, "ost.exe -n 8 -novector -prompt _tmp.ost")]
     [InlineData(true, false, 1, 0, true, false, true, "ost.exe -n 8 -vector _tmp.ost")]
