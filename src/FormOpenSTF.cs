@@ -11,7 +11,7 @@ namespace OpenSTF
     /// </summary>
     public partial class FormOpenSTF : System.Windows.Forms.Form
     {
-        //最大数 (OpenSTF.iniに保存、要再起動)
+        //最大数 (起動時にOpenSTF.iniから読む)
         int MaxMesh = 20, MaxVolt = 10, MaxEpsr = 10, MaxGeometry = 10000, MaxL1d = 10, MaxP2d = 10, MaxNode = 10;
         // The maximum counts chosen in Tool > Option: OpenSTF.ini keeps them for the next start.
         int NextMaxMesh, NextMaxVolt, NextMaxEpsr, NextMaxGeometry, NextMaxL1d, NextMaxP2d, NextMaxNode;
