@@ -587,12 +587,14 @@ namespace OpenSTF
         /// .ostファイル書き込み
         /// </summary>
         /// <param name="path"></param>
-        private void WriteFile(string path)
+        /// <returns>true when the whole file was written</returns>
+        private bool WriteFile(string path)
         {
+            bool bWritten = false;
             this.Cursor = Cursors.WaitCursor;
-            using (StreamWriter writer = new StreamWriter(path))
+            try
             {
-                try
+                using (StreamWriter writer = new StreamWriter(path))
                 {
 
                 //バージョン情報
@@ -762,14 +764,16 @@ namespace OpenSTF
                 writer.WriteLine("end");
 
                 }
-                catch (Exception ex)
-                {
-                    MessageBox.Show(ex.Message, "WriteFile");
-                }
+                bWritten = true;
             }
-            // The error is caught inside the using block, so the cursor is also restored after a
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "WriteFile");
+            }
+            // Opening the file is inside the try too, so the cursor is also restored after a
             // failure.
             this.Cursor = Cursors.Default;
+            return bWritten;
         }
 
         //unit load
@@ -971,7 +975,10 @@ namespace OpenSTF
                 string path = "_tmp.ost";
                 // The file is written under the startup folder, but the processes receive only the
                 // bare name, so they resolve it against the current directory.
-                WriteFile(Application.StartupPath + Path.DirectorySeparatorChar + path);
+                if (!WriteFile(Application.StartupPath + Path.DirectorySeparatorChar + path))
+                {
+                    return;
+                }
                 if (sender == btnSolver)
                 {
                     // The solver gets "-prompt" only when the option to close is off.

@@ -54,6 +54,21 @@ public class ProcessTests
     }
 
     [Fact]
+    public void SolverIsNotStartedWhenTheInputCannotBeWritten()
+    {
+        using (Driver d = new Driver())
+        {
+            Recorders("ost.exe");
+            d.Get<TextBox[]>("txtXsection")[0].Text = "0";
+            d.Get<TextBox[]>("txtXsection")[1].Text = "1O";
+            string message = Driver.Answer(f => DialogResult.OK, () => d.Click("RunProcess", "btnSolver"));
+            Assert.Equal("Input string was not in a correct format.", message);
+            System.Threading.Thread.Sleep(500);
+            Assert.False(File.Exists("args.txt"));
+        }
+    }
+
+    [Fact]
     public void PostProcessRemovesOldOutputsAndFollowsThePostProcessTab()
     {
         using (Driver d = new Driver())
