@@ -270,9 +270,9 @@ namespace OpenSTF
         {
             // The file is truncated as soon as the writer opens, so a failure inside the try
             // leaves only the lines written so far.
-            using (StreamWriter sw = new StreamWriter(fileIni))
+            try
             {
-                try
+                using (StreamWriter sw = new StreamWriter(fileIni))
                 {
                     Version version = new Version(Application.ProductVersion);
                     sw.WriteLine("Program={0}", Application.ProductName);
@@ -303,10 +303,10 @@ namespace OpenSTF
                         sw.WriteLine("Node={0},{1},{2}", bMPINode[i] ? 1 : 0, sMPIHost[i], nMPIProcess[i]);
                     }
                 }
-                catch (Exception ex)
-                {
-                    MessageBox.Show("writeIni : " + fileIni + "\n" + ex.Message);
-                }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("writeIni : " + fileIni + "\n" + ex.Message);
             }
         }
 

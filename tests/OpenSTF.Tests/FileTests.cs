@@ -136,6 +136,30 @@ public class FileTests
     }
 
     [Fact]
+    public void SaveAndExitShowWhatTheyCannotWrite()
+    {
+        using (Driver d = new Driver())
+        {
+            d.Call("SetCaption", Path.Combine(Path.GetTempPath(), "openstf-gone", "a.ost"));
+            string message = Driver.Answer(f => DialogResult.OK, () => d.Click("mnuSave_Click", "mnuSave"));
+            Assert.Contains("openstf-gone", message);
+            Assert.Equal(Cursors.Default, d.Form.Cursor);
+
+            // Likewise an OpenSTF.ini that cannot be written at exit.
+            Directory.CreateDirectory(Driver.Ini);
+            try
+            {
+                message = Driver.Answer(f => DialogResult.OK, () => d.Click("mnuExit_Click", "mnuExit"));
+            }
+            finally
+            {
+                Directory.Delete(Driver.Ini);
+            }
+            Assert.StartsWith("writeIni : " + Driver.Ini, message);
+        }
+    }
+
+    [Fact]
     public void OpenImportsAnEemStfFileUntitled()
     {
         string eem = "EEM-STF\ncomment\nimported\n====MESH====\n2\n0,0.01,0.02\n5,3\n1\n0,0.01\n4\n1\n0,0.002\n2\n" +
