@@ -663,6 +663,7 @@ namespace OpenSTF
                 // clipboard after the program exits.
                 g.Clear(picGeometry.BackColor);
                 picGeometry_Paint(g);
+                g.Dispose();
 
                 DataObject obj = new DataObject();
                 obj.SetData(bmp);

@@ -985,19 +985,20 @@ namespace OpenSTF
                     string prmt = bClose ? "" : "-prompt ";
 
                     //----- MPI process number
-                    int ncpu = 0;
+                    int ncpu = 0, inode = 0;
                     for (int i = 0; i < nMPINode; i++)
                     {
                         if (bMPINode[i])
                         {
                             ncpu++;
+                            inode = i;
                         }
                     }
                     string mpinode = string.Empty, debug_mpinode = string.Empty;
-                    // With one node, only "-n <process count>" is passed to mpiexec.
+                    // With one node, only "-n <process count>" of that node is passed to mpiexec.
                     if (ncpu == 1)
                     {
-                        mpinode = "-n " + nMPIProcess[0].ToString() + " ";
+                        mpinode = "-n " + nMPIProcess[inode].ToString() + " ";
                     }
                     else
                     {

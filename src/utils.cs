@@ -507,6 +507,7 @@ namespace OpenSTF
                 (float)(x0 + dx), (float)(y0 - dy));
             g.DrawString("Z", font, Brushes.Black, (float)(x0 + 1.2 * dx - 6),
                 (float)(y0 - 1.2 * dy - 6));
+            font.Dispose();
         }
         /// <summary>
         /// Only files older than version 17 are converted, and only shapes 44 to 46 and 54 to 56.
