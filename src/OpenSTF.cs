@@ -38,7 +38,7 @@ namespace OpenSTF
 
         private System.ComponentModel.IContainer components = null;
         private Button btnCancel;
-        private Button bntOK;
+        private Button btnOK;
         private GroupBox grpUnit;
         private GroupBox grpMax;
         private Label lblMaxMesh;
@@ -142,7 +142,7 @@ namespace OpenSTF
         private void InitializeComponent()
         {
             this.btnCancel = new Button();
-            this.bntOK = new Button();
+            this.btnOK = new Button();
             this.grpUnit = new GroupBox();
             this.rbnUnit3 = new RadioButton();
             this.rbnUnit2 = new RadioButton();
@@ -187,15 +187,15 @@ namespace OpenSTF
             this.btnCancel.Text = "キャンセル";
             this.btnCancel.UseVisualStyleBackColor = true;
             // 
-            // bntOK
+            // btnOK
             // 
-            this.bntOK.DialogResult = DialogResult.OK;
-            this.bntOK.Location = new Point(20, 339);
-            this.bntOK.Name = "bntOK";
-            this.bntOK.Size = new Size(95, 30);
-            this.bntOK.TabIndex = 0;
-            this.bntOK.Text = "OK";
-            this.bntOK.UseVisualStyleBackColor = true;
+            this.btnOK.DialogResult = DialogResult.OK;
+            this.btnOK.Location = new Point(20, 339);
+            this.btnOK.Name = "btnOK";
+            this.btnOK.Size = new Size(95, 30);
+            this.btnOK.TabIndex = 0;
+            this.btnOK.Text = "OK";
+            this.btnOK.UseVisualStyleBackColor = true;
             // 
             // grpUnit
             // 
@@ -462,7 +462,7 @@ namespace OpenSTF
             this.Controls.Add(this.grpMax);
             this.Controls.Add(this.grpUnit);
             this.Controls.Add(this.btnCancel);
-            this.Controls.Add(this.bntOK);
+            this.Controls.Add(this.btnOK);
             this.Font = new Font("メイリオ", 9F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(128)));
             this.FormBorderStyle = FormBorderStyle.FixedDialog;
             this.Margin = new Padding(3, 5, 3, 5);

@@ -208,7 +208,7 @@ namespace OpenSTF
         private void InitializeComponent()
         {
             this.btnCancel = new System.Windows.Forms.Button();
-            this.bntOK = new System.Windows.Forms.Button();
+            this.btnOK = new System.Windows.Forms.Button();
             this.grpCPUGPU = new System.Windows.Forms.GroupBox();
             this.chkGPUnovector = new System.Windows.Forms.CheckBox();
             this.chkCPUnovector = new System.Windows.Forms.CheckBox();
@@ -256,16 +256,16 @@ namespace OpenSTF
             this.btnCancel.Text = "キャンセル";
             this.btnCancel.UseVisualStyleBackColor = true;
             // 
-            // bntOK
+            // btnOK
             // 
-            this.bntOK.DialogResult = System.Windows.Forms.DialogResult.OK;
-            this.bntOK.Location = new System.Drawing.Point(62, 274);
-            this.bntOK.Margin = new System.Windows.Forms.Padding(3, 5, 3, 5);
-            this.bntOK.Name = "bntOK";
-            this.bntOK.Size = new System.Drawing.Size(95, 30);
-            this.bntOK.TabIndex = 0;
-            this.bntOK.Text = "OK";
-            this.bntOK.UseVisualStyleBackColor = true;
+            this.btnOK.DialogResult = System.Windows.Forms.DialogResult.OK;
+            this.btnOK.Location = new System.Drawing.Point(62, 274);
+            this.btnOK.Margin = new System.Windows.Forms.Padding(3, 5, 3, 5);
+            this.btnOK.Name = "btnOK";
+            this.btnOK.Size = new System.Drawing.Size(95, 30);
+            this.btnOK.TabIndex = 0;
+            this.btnOK.Text = "OK";
+            this.btnOK.UseVisualStyleBackColor = true;
             // 
             // grpCPUGPU
             // 
@@ -613,7 +613,7 @@ namespace OpenSTF
             // 
             // frmCalc
             // 
-            this.AcceptButton = this.bntOK;
+            this.AcceptButton = this.btnOK;
             this.AutoScaleDimensions = new System.Drawing.SizeF(9F, 23F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.CancelButton = this.btnCancel;
@@ -624,7 +624,7 @@ namespace OpenSTF
             this.Controls.Add(this.btnInitialize);
             this.Controls.Add(this.grpCPUGPU);
             this.Controls.Add(this.btnCancel);
-            this.Controls.Add(this.bntOK);
+            this.Controls.Add(this.btnOK);
             this.Font = new System.Drawing.Font("メイリオ", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.Margin = new System.Windows.Forms.Padding(3, 5, 3, 5);
@@ -653,7 +653,7 @@ namespace OpenSTF
         #endregion
 
         private System.Windows.Forms.Button btnCancel;
-        private System.Windows.Forms.Button bntOK;
+        private System.Windows.Forms.Button btnOK;
         private System.Windows.Forms.GroupBox grpCPUGPU;
         private System.Windows.Forms.Label lblGPUDevice;
         private System.Windows.Forms.Label lblCPUThread;
