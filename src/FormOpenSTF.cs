@@ -64,7 +64,7 @@ namespace OpenSTF
             MakeL1dControl();
             MakeP2dControl();
             // This fills the shape and contour lists that Initialize selects from.
-            mnuLanguage();
+            SetLanguage();
             Initialize();
         }
 

@@ -435,7 +435,7 @@ namespace OpenSTF
         }
 
         //言語切替
-        private void mnuLanguage()
+        private void SetLanguage()
         {
             bool J = bJapanese;
             // The unit suffix is built once and appended to every coordinate label, so those
