@@ -985,18 +985,18 @@ namespace OpenSTF
                     string prmt = bClose ? "" : "-prompt ";
 
                     //----- MPI process number
-                    int ncpu = 0, inode = 0;
+                    int nhost = 0, inode = 0;
                     for (int i = 0; i < nMPINode; i++)
                     {
                         if (bMPINode[i])
                         {
-                            ncpu++;
+                            nhost++;
                             inode = i;
                         }
                     }
-                    string mpinode = string.Empty, debug_mpinode = string.Empty;
+                    string mpinode = string.Empty, cuda_mpinode = string.Empty;
                     // With one node, only "-n <process count>" of that node is passed to mpiexec.
-                    if (ncpu == 1)
+                    if (nhost == 1)
                     {
                         mpinode = "-n " + nMPIProcess[inode].ToString() + " ";
                     }
@@ -1013,11 +1013,11 @@ namespace OpenSTF
                         }
                         // This produces "-hosts <count> host ppn host ppn ...". For example, nodes
                         // A with 4 and B with 2 give "-hosts 2 A 4 B 2 ".
-                        mpinode = "-hosts " + ncpu.ToString() + " " + mpihost; // -hosts <numhosts> names ppn ...
+                        mpinode = "-hosts " + nhost.ToString() + " " + mpihost; // -hosts <numhosts> names ppn ...
                         // This is the same list without host names (for the example above, "-hosts
                         // 2 4 2 "). It is passed after the executable name to the CUDA MPI solver
                         // only.
-                        debug_mpinode = "-hosts " + ncpu.ToString() + " " + mpiproc;
+                        cuda_mpinode = "-hosts " + nhost.ToString() + " " + mpiproc;
                     }
 
                     //----- MPI process allocation
@@ -1073,7 +1073,7 @@ namespace OpenSTF
                                 throw new Exception("file " + solver_cuda_mpi + " not found.");
                             }
                             p.StartInfo.FileName = "mpiexec.exe";
-                            p.StartInfo.Arguments = mpinode + solver_cuda_mpi + " " + debug_mpinode + mpidims + gpumem + device + vector + prmt + path;
+                            p.StartInfo.Arguments = mpinode + solver_cuda_mpi + " " + cuda_mpinode + mpidims + gpumem + device + vector + prmt + path;
                         }
                     }
                 }

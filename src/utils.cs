@@ -469,14 +469,14 @@ namespace OpenSTF
                     continue;
                 // Cross product over segment length gives the perpendicular pixel distance from
                 // the mouse point to the infinite line through the segment.
-                double area = Math.Abs((p1 - x) * (q2 - y) - (p2 - x) * (q1 - y)) / dl;
+                double distance = Math.Abs((p1 - x) * (q2 - y) - (p2 - x) * (q1 - y)) / dl;
                 // The dot product of the two vectors from the mouse to the endpoints is negative
                 // only when the endpoints lie on opposite sides of the point, which limits the hit
                 // to the span between them rather than the extended line.
                 double prod = (p1 - x) * (p2 - x) + (q1 - y) * (q2 - y);
                 // The hit threshold is 8 screen pixels. The first match in scan order wins, so
                 // reverse decides whether later or earlier lines take priority where they overlap.
-                if (area < 8.0 && prod < 0)  // Pixcell
+                if (distance < 8.0 && prod < 0)  // pixels
                     return j;
             }
             return -1;
