@@ -98,7 +98,7 @@ namespace OpenSTF
             int gtype0 = 1;
             // The pen starts black at width 1 to match prgb and gtype0. It is changed only when a
             // line's colour or width differs from the previous line.
-            Pen p = new Pen(Color.FromArgb(prgb[0], prgb[1], prgb[2]), (float)gtype0);
+            Pen p = new Pen(Color.FromArgb(prgb[0], prgb[1], prgb[2]), gtype0);
             for (int i = 0; i < NLine; i++)
             {
                 if (Line[i].rgb[0] != prgb[0] ||
@@ -137,8 +137,8 @@ namespace OpenSTF
                 {
                     string rstr = (num + 1).ToString() + " " + Unit[num].name;
                     g.DrawString(rstr, Font, Brushes.Magenta,
-                        (float)(Unit[num].pcenter[0] - (int)(0.5 * fsize)),
-                        (float)(Unit[num].pcenter[1] - (int)(0.5 * fsize)));
+                        Unit[num].pcenter[0] - (int)(0.5 * fsize),
+                        Unit[num].pcenter[1] - (int)(0.5 * fsize));
                 }
             }
             p.Dispose();
@@ -309,7 +309,7 @@ namespace OpenSTF
         }
         private void mouseWheel(object sender, MouseEventArgs e)
         {
-            int numberOfTextLinesToMove = e.Delta * SystemInformation.MouseWheelScrollLines / 120;
+            int numberOfTextLinesToMove = e.Delta * SystemInformation.MouseWheelScrollLines / SystemInformation.MouseWheelScrollDelta;
             // Only the sign matters, and each notch step is 1.1. A computed value of zero falls to
             // the zoom-out branch.
             if (numberOfTextLinesToMove > 0)

@@ -1,7 +1,5 @@
 using System;
 using System.Drawing;
-using System.Drawing.Drawing2D;
-using Microsoft.Win32;
 using System.Windows.Forms;
 
 namespace OpenSTF
@@ -93,7 +91,7 @@ namespace OpenSTF
             btnCancel.Text = b ? "キャンセル" : "Cancel";
             btnInitialize.Text=b ? "初期化" : "Initialize";
             // The help text is written only in Japanese, so the button is hidden for English.
-            btnHelp.Visible = b ? true : false;
+            btnHelp.Visible = b;
         }
         private void btnInitialize_Click(object sender, EventArgs e)
         {

@@ -50,8 +50,6 @@ namespace OpenSTF
         }
         static void EllipseData(ref int nline, Line_t[] line, int gtype, int gid, char dir, double c0, double p1, double q1, double p2, double q2, int div)
         {
-            // This equals Math.PI.
-            double pi = 4.0 * Math.Atan(1.0);
             // Each step emits one chord from angle i to angle i+1, so div segments close the
             // ellipse. An unknown dir writes nothing.
             for (int i = 0; i < div; i++)
@@ -60,8 +58,8 @@ namespace OpenSTF
                 double qm = (q1 + q2) / 2.0;
                 double dp = Math.Abs(p1 - p2) / 2.0;
                 double dq = Math.Abs(q1 - q2) / 2.0;
-                double theta = i * 2.0 * pi / div;
-                double thetap = (i + 1) * 2.0 * pi / div;
+                double theta = i * 2.0 * Math.PI / div;
+                double thetap = (i + 1) * 2.0 * Math.PI / div;
                 double p, q, r, Px, Qx, Rx;
                 if (dir == 'X')
                 {
