@@ -468,9 +468,9 @@ namespace OpenSTF
                     int top = top0 + i * h0;
                     // The plane row has a single coordinate box, so only lblP2dP0 is positioned
                     // beside the number label.
-                    lblP2dNo[i].Top = lblP2dP0[i].Top = lblP2dP0[i].Top = top + 3;
+                    lblP2dNo[i].Top = lblP2dP0[i].Top = top + 3;
                     chkP2dNo[i].Top = top + 2;
-                    cboP2dComp[i].Top = cboP2dDir[i].Top = txtP2dP0[i].Top = txtP2dP0[i].Top = top;
+                    cboP2dComp[i].Top = cboP2dDir[i].Top = txtP2dP0[i].Top = top;
                     lblP2dNo[i].Width = 30;
                     chkP2dNo[i].Width = 20;
                     cboP2dComp[i].Width = 70;

@@ -30,9 +30,6 @@ namespace OpenSTF
                     if (i > 0)
                     {
                         f.chkMPINode[i].Checked = i < nMPINode ? bMPINode[i] : false;
-                    }
-                    if (i > 0)
-                    {
                         f.txtMPIHost[i].Text = i < nMPINode ? sMPIHost[i] : string.Empty;
                     }
                     f.nudMPIProcess[i].Value = (i < nMPINode ? nMPIProcess[i] : 1);
