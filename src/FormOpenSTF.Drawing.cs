@@ -447,17 +447,17 @@ namespace OpenSTF
 
                 int shape = Unit[num].shape;
                 if (shape == 1)
-                    u += 12; // RECTANGLE
+                    u += 12; // rectangle
                 else if (shape == 2)
-                    u += 216; // CUBOID
+                    u += 216; // ellipsoid
                 else if (shape == 11 || shape == 12 || shape == 13)
-                    u += 148;  // SPHERE, SPHEROID, TORUS
+                    u += 148;  // cylinder
                 else if (shape == 31 || shape == 32 || shape == 33)
-                    u += 9;  // LINE, PARALLELEPIPED, ELECTRODE3
+                    u += 9;  // pillar
                 else if (shape == 41 || shape == 42 || shape == 43)
-                    u += 12; // TRIANGLE, EDGE3, DIELECTRIC3
+                    u += 12; // pyramid
                 else if (shape == 51 || shape == 52 || shape == 53)
-                    u += 148; // POLYGON, POLYHERDAL, DIELECTRIC4
+                    u += 148; // cone
             }
 
             // 一次元ワードの線分

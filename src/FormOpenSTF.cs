@@ -667,7 +667,7 @@ namespace OpenSTF
 
                 //Unit
                 //UNIT_SOURCE=1, UNIT_GEOMETRY=2
-                //SHAPE_CUBE=1, SHAPE_SPHERE=2, SHAPE_FILM_XY=11, SHAPE_FILM_YZ=12, SHAPE_FILM_ZX=13
+                //rectangle(1)/ellipsoid(2)/cylinder(11-13)/pillar(31-33)/pyramid(41-43)/cone(51-53)
                 for (int i = 0; i < numUnit; i++)
                 {
                     // Slots whose type or id is 0 or less are left out of the file.
@@ -796,14 +796,10 @@ namespace OpenSTF
                         cboGeometryType1.SelectedIndex = Math.Min(Unit[iUnit].pid - 1, cboGeometryType1.Items.Count - 1);
                     }
                 }
-                //SHAPE_CUBE=1, SHAPE_SPHERE=2, SHAPE_FILM_XY=11,
-                //SHAPE_FILM_YZ=12, SHAPE_FILM_ZX=13,
-                //SHAPE_RIGHT_BOX_DIAG_X=31,SHAPE_RIGHT_BOX_DIAG_Y=32,SHAPE_RIGHT_BOX_DIAG_Z=33,
-                //SHAPE_LEFT_BOX_DIAG_X=41,SHAPE_LEFT_BOX_DIAG_Y=42,SHAPE_LEFT_BOX_DIAG_Z=43,
-                //SHAPE_PARALLELGRAM_XY=51,SHAPE_PARALLELGRAM_YZ=52,SHAPE_PARALLELGRAM_ZX=53
+                //rectangle(1)/ellipsoid(2)/cylinder(11-13)/pillar(31-33)/pyramid(41-43)/cone(51-53)
                 int shape = Unit[iUnit].shape;
                 // This maps the shape code back to a combo index: 1→0, 2→1, 1x→2, 3x→3, 4x→4,
-                // 5x→5. An unknown code shows as cube (0).
+                // 5x→5. An unknown code shows as rectangle (0).
                 cboGeometryShape.SelectedIndex = shape == 1 ? 0 :
                                 shape == 2 ? 1 :
                                 (shape == 11 || shape == 12 || shape == 13) ? 2 :
@@ -837,7 +833,7 @@ namespace OpenSTF
                 }
                 else if (shape == 31 || shape == 32 || shape == 33)
                 {
-                    // This is the inverse of the diagonal-box order in StoreUnit (g[5]→1b,
+                    // This is the inverse of the pillar order in StoreUnit (g[5]→1b,
                     // g[3]→2a, g[6]→2b, g[4]→3a). Keep the two in step or values will move between
                     // boxes on every load and store.
                     txtGeometry0a.Text = p[0];
@@ -886,15 +882,11 @@ namespace OpenSTF
                     Unit[iUnit].utype = 2;
                     Unit[iUnit].pid = cboGeometryType1.SelectedIndex + 1;
                 }
-                //SHAPE_CUBE=1, SHAPE_SPHERE=2, SHAPE_FILM_XY=11,
-                //SHAPE_FILM_YZ=12, SHAPE_FILM_ZX=13,
-                //SHAPE_RIGHT_BOX_DIAG_X=31,SHAPE_RIGHT_BOX_DIAG_Y=32,SHAPE_RIGHT_BOX_DIAG_Z=33,
-                //SHAPE_LEFT_BOX_DIAG_X=41,SHAPE_LEFT_BOX_DIAG_Y=42,SHAPE_LEFT_BOX_DIAG_Z=43,
-                //SHAPE_PARALLELGRAM_XY=51,SHAPE_PARALLELGRAM_YZ=52,SHAPE_PARALLELGRAM_ZX=53
+                //rectangle(1)/ellipsoid(2)/cylinder(11-13)/pillar(31-33)/pyramid(41-43)/cone(51-53)
                 int ishape = cboGeometryShape.SelectedIndex;
                 int id = cboGeometryDirection.SelectedIndex + 1;
-                // The shape code is the family times ten plus the direction (1 to 3); cube and
-                // sphere ignore the direction. For example, family index 3 with direction index 1
+                // The shape code is the family times ten plus the direction (1 to 3); rectangle and
+                // ellipsoid ignore the direction. For example, family index 3 with direction index 1
                 // gives 30+2 = 32. LoadUnit decodes this, so change both together.
                 Unit[iUnit].shape =
                     (ishape == 5) ? (50 + id) : 
@@ -928,7 +920,7 @@ namespace OpenSTF
                 }
                 else if (shape == 31 || shape == 32 || shape == 33)
                 {
-                    // Diagonal-box shapes store the values in a different order from the text
+                    // Pillar shapes store the values in a different order from the text
                     // boxes: a-values go to g[0], g[2], g[3], g[4] and b-values go to g[1], g[5],
                     // g[6], g[7]. The matching branch in LoadUnit undoes exactly this order.
                     Unit[iUnit].g[0] = d0a;

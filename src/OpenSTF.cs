@@ -7,17 +7,17 @@ namespace OpenSTF
     #region Unit
     public class Unit_t
     {
-        public int utype = 1; //box(0)/symbox(1)/slabbox(2)/polygon(3)/divisor(4)/null(-1)
+        public int utype = 1; //electrode(1)/dielectric(2)
         public int pid = 1;
-        public int shape = 1; //single(0)/double(1)/xy-mirror(2)
-        public double[] g = new double[8]; //x,y,z,w,h,t,a,b
+        public int shape = 1; //rectangle(1)/ellipsoid(2)/cylinder(11-13)/pillar(31-33)/pyramid(41-43)/cone(51-53)
+        public double[] g = new double[8]; //coordinates [m] in the order StoreUnit gives each shape
         public string name = string.Empty;
-        public int[] pcenter = new int[2]; //[px,py] parameter
+        public int[] pcenter = new int[2]; //[px,py] of the centre on the drawing
     }
 
     public class Line_t
     {
-        public int gtype; //box(0)/symbox(1)/slabbox(2)/polygon(3)/divisor(4)/null(-1)
+        public int gtype; //mesh or observation(0)/electrode(1)/dielectric(2)
         public int gid;
         /// <summary>
         /// Two points, start in row 0 and stop in row 1, each with three coordinates.

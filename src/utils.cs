@@ -171,7 +171,7 @@ namespace OpenSTF
                 LineData(ref nline, line, gtype, gid, p0, q2, r1, p0, q2, r2);
             }
             else if (shape == 31)
-            {  //LTriangle_xy
+            {  //pillar along X
                 // Shapes 31 to 33 are triangular prisms. g[0] and g[1] are the extent along the
                 // extrusion axis, and the three vertices are (g[2], g[5]), (g[3], g[6]) and (g[4],
                 // g[7]). The loop draws the triangle at both ends, and the next loop adds the
@@ -188,7 +188,7 @@ namespace OpenSTF
                 }
             }
             else if (shape == 32)
-            {  //LTriangle_yz
+            {  //pillar along Y
                 for (int i = 0; i < 2; i++)
                 {
                     LineData(ref nline, line, gtype, gid, g[5], g[i + 0], g[2], g[6], g[i + 0], g[3]);
@@ -201,7 +201,7 @@ namespace OpenSTF
                 }
             }
             else if (shape == 33)
-            {  //LTriangle_zx
+            {  //pillar along Z
                 for (int i = 0; i < 2; i++)
                 {
                     LineData(ref nline, line, gtype, gid, g[2], g[5], g[i + 0], g[3], g[6], g[i + 0]);
