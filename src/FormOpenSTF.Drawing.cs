@@ -92,10 +92,10 @@ namespace OpenSTF
         private void picGeometry_Paint(Graphics g)
         {
             int[] prgb = { 0, 0, 0 };
-            int gtype0 = 1;
-            // The pen starts black at width 1 to match prgb and gtype0. It is changed only when a
+            int pwidth = 1;
+            // The pen starts black at width 1 to match prgb and pwidth. It is changed only when a
             // line's colour or width differs from the previous line.
-            Pen p = new Pen(Color.FromArgb(prgb[0], prgb[1], prgb[2]), gtype0);
+            Pen p = new Pen(Color.FromArgb(prgb[0], prgb[1], prgb[2]), pwidth);
             for (int i = 0; i < NLine; i++)
             {
                 if (Line[i].rgb[0] != prgb[0] ||
@@ -107,10 +107,10 @@ namespace OpenSTF
                     prgb[1] = Line[i].rgb[1];
                     prgb[2] = Line[i].rgb[2];
                 }
-                if (Line[i].width != gtype0)
+                if (Line[i].width != pwidth)
                 {
-                    gtype0 = Line[i].width;
-                    p.Width = gtype0;
+                    pwidth = Line[i].width;
+                    p.Width = pwidth;
                 }
                 g.DrawLine(p, Line[i].xp[0], Line[i].yp[0], Line[i].xp[1], Line[i].yp[1]);
             }
