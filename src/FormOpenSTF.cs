@@ -111,10 +111,12 @@ namespace OpenSTF
                 mnuSave.Enabled = true;
             }
             // The geometry tab's lists and the first unit are loaded, so that saving at once
-            // writes the same units back.
+            // writes the same units back, and the drawing shows the model that was read.
             UpdateVoltList();
             UpdateEpsrList();
             LoadUnit();
+            MakeLineData();
+            PlotGeometry();
         }
 
         //上書き保存

@@ -98,7 +98,10 @@ public class FileTests
     {
         using (Driver d = new Driver())
         {
+            int emptyLines = d.Get<int>("NLine");
             d.Call("OpenFile", Write("sample.ost", Sample));
+            // The drawing is rebuilt from the units read, not left at the empty model's lines.
+            Assert.True(d.Get<int>("NLine") > emptyLines);
             Assert.Equal("sample.ost - OpenSTF", d.Form.Text);
             Assert.True(d.Get<ToolStripMenuItem>("mnuSave").Enabled);
             Assert.Equal("sample model", d.Get<TextBox>("txtTitle").Text);
